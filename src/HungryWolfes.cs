@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class HungryWolfes : MonoBehaviour
+{
+	public float Hunger;
+	public int SheepsKilled;
+	public int SheepCounter;
+}
