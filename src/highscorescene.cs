@@ -11,7 +11,7 @@ public class highscorescene : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 	// Fire1 above half counts as a click anywhere and loads scene 1.
-	if((Input.GetAxis("Fire1")>0.5)==true)
+	if(Input.GetAxis("Fire1")>0.5)
 		{
 			Application.LoadLevel(1);
 		}	

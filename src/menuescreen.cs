@@ -9,14 +9,14 @@ public class menuescreen : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if((Input.GetAxis("Fire1")>0.5)==true)
+		if(Input.GetAxis("Fire1")>0.5)
 		{
 			// World y bands are tested top down; clicks above 2.5 or at -3.75 and below do
 			// nothing.
 			if(Camera.main.ScreenToWorldPoint(Input.mousePosition).y>2.5)
 			{
 			}
-			else if((Camera.main.ScreenToWorldPoint(Input.mousePosition).y>1))
+			else if(Camera.main.ScreenToWorldPoint(Input.mousePosition).y>1)
 			{
 				Application.LoadLevel(2);
 			}
